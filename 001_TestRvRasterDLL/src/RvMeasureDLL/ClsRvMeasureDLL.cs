@@ -302,6 +302,17 @@ namespace RvMeasureDLL
         }
 
         /// <summary>
+        /// The engine owns the text it hands back; it is copied into strsDLLInfo.
+        /// </summary>
+        public static GarraDex.TReturnCode CS_RvMeasure_GetDLLInfo(ref string strsDLLInfo)
+        {
+            IntPtr sDLLInfo = IntPtr.Zero;
+            var ret = RvMeasure_GetDLLInfo(ref sDLLInfo);
+            strsDLLInfo = Marshal.PtrToStringAnsi(sDLLInfo);
+            return ret;
+        }
+
+        /// <summary>
         /// The marshaller turns this delegate into a native function pointer that stays valid only
         /// while the delegate object is reachable. This method keeps no reference to it, so the
         /// caller must hold the delegate in a field for as long as the engine may call back.
@@ -516,6 +527,25 @@ namespace RvMeasureDLL
         }
 
         /// <summary>
+        /// The names come back comma-separated, in text the engine owns.
+        /// </summary>
+        public static GarraDex.TReturnCode CS_RvMeasure_Get_AllMeasureDataNames(ref string strsAllMeasureDataNames, ref int measureDataNum)
+        {
+            IntPtr sAllMeasureDataNames = IntPtr.Zero;
+            var ret = RvMeasure_Get_AllMeasureDataNames(ref sAllMeasureDataNames, ref measureDataNum);
+            strsAllMeasureDataNames = Marshal.PtrToStringAnsi(sAllMeasureDataNames);
+            return ret;
+        }
+
+        public static GarraDex.TReturnCode CS_RvMeasure_Get_AllMeasureFormulaNames(ref string strsMeasFormulas, ref Int32 formulaNum)
+        {
+            IntPtr pMeasFormulas = IntPtr.Zero;
+            var ret = RvMeasure_Get_AllMeasureFormulaNames(ref pMeasFormulas, ref formulaNum);
+            strsMeasFormulas = Marshal.PtrToStringAnsi(pMeasFormulas);
+            return ret;
+        }
+
+        /// <summary>
         /// valueID is forwarded without any range check, and doubleValue is written by reference.
         /// </summary>
         public static GarraDex.TReturnCode CS_RvMeasure_Get_DoubleParam(Int32 valueID, ref Double doubleValue)
@@ -649,6 +679,18 @@ namespace RvMeasureDLL
         }
 
         /// <summary>
+        /// measFormulaID -1 runs every formula. The results come back comma-separated, in text the
+        /// engine owns.
+        /// </summary>
+        public static GarraDex.TReturnCode CS_RvMeasure_Measure_MeasureFormulaID(Int32 measFormulaID, ref string strsMeasResultStr, ref Int32 measureNum, IntPtr pSetResolutionMmPerPixel = new IntPtr(), IntPtr pShiftXY_MeasRoi = new IntPtr(), IntPtr pRotDeg_MeasRoi = new IntPtr())
+        {
+            IntPtr sMeasResultStr = IntPtr.Zero;
+            var ret = RvMeasure_Measure_MeasureFormulaID(measFormulaID, ref sMeasResultStr, ref measureNum, pSetResolutionMmPerPixel, pShiftXY_MeasRoi, pRotDeg_MeasRoi);
+            strsMeasResultStr = Marshal.PtrToStringAnsi(sMeasResultStr);
+            return ret;
+        }
+
+        /// <summary>
         /// CnvRowBytes is the real stride and can exceed width times bytes per pixel. For example,
         /// a 101-pixel-wide 24-bit GDI+ bitmap holds 303 pixel bytes per row but has a 304-byte
         /// stride because rows are padded to 4 bytes. alphaValue is a byte, so it ranges from 0 to
@@ -766,6 +808,17 @@ namespace RvMeasureDLL
             return ret;
         }
 
+        /// <summary>
+        /// The dialog hands back the chosen file name and the chosen type through saveCadFileType.
+        /// </summary>
+        public static GarraDex.TReturnCode CS_RvMeasure_Measure_Save_AllMeasureData_CAD_Dialog(ref string strfn, ref GarraDex.TVectFileType saveCadFileType)
+        {
+            IntPtr fn = IntPtr.Zero;
+            var ret = RvMeasure_Measure_Save_AllMeasureData_CAD_Dialog(ref fn, ref saveCadFileType);
+            strfn = Marshal.PtrToStringAnsi(fn);
+            return ret;
+        }
+
         public static GarraDex.TReturnCode CS_RvMeasure_Measure_Save_ActMeasureImage(string strfn)
         {
             IntPtr fn = Marshal.StringToHGlobalAnsi(strfn);
@@ -783,6 +836,14 @@ namespace RvMeasureDLL
             IntPtr fn = Marshal.StringToHGlobalAnsi(str_fn);
             var ret = RvMeasure_Measure_Save_MeasureReport(fn, fileTp);
             Marshal.FreeHGlobal(fn);
+            return ret;
+        }
+
+        public static GarraDex.TReturnCode CS_RvMeasure_Measure_Save_MeasureReport_Dialog(ref string str_fn, GarraDex.TMeasureReportFileType fileTp = GarraDex.TMeasureReportFileType.mrftCSV)
+        {
+            IntPtr fn = IntPtr.Zero;
+            var ret = RvMeasure_Measure_Save_MeasureReport_Dialog(ref fn, fileTp);
+            str_fn = Marshal.PtrToStringAnsi(fn);
             return ret;
         }
 

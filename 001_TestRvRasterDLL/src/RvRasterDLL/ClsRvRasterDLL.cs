@@ -1,4 +1,4 @@
-using RvRasterDLL.GarraDex;
+using GarraDex;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -199,6 +199,16 @@ namespace RvRasterDLL
 
         public static TReturnCode CS_RvRaster_IsAuthorized() => RvRaster_IsAuthorized();
         /// <summary>
+        /// The library owns the returned text; it is copied into strDLLInfo.
+        /// </summary>
+        public static TReturnCode CS_RvRaster_GetDLLInfo(ref string strDLLInfo)
+        {
+            IntPtr strPtr = IntPtr.Zero;
+            var result = RvRaster_GetDLLInfo(ref strPtr);
+            strDLLInfo = Marshal.PtrToStringAnsi(strPtr);
+            return result;
+        }
+        /// <summary>
         /// A delegate passed to native code is only kept alive during the call. If the native side
         /// stores the pointer for later callbacks, the caller must keep its own reference to the
         /// delegate for as long as callbacks can arrive. Otherwise the garbage collector may free
@@ -274,6 +284,25 @@ namespace RvRasterDLL
             var result = RvRaster_Image_SaveFromMemory(strPtr, pImageStart0, ref stride_RowBytes, ref imagePixelWidth, ref imagePixelHeight, bitPerPixel, aImgDIBUpWard, pSetColorTable0);
             // Freed once the call returns; the native side must not hold on to the name.
             Marshal.FreeHGlobal(strPtr);
+            return result;
+        }
+
+        /// <summary>
+        /// The dialog hands back the chosen file name in text the library owns; it is copied into
+        /// strImageFileName.
+        /// </summary>
+        public static TReturnCode CS_RvRaster_Image_LoadToMemory_Dialog(ref string strImageFileName, ref IntPtr pImageStart0, ref int stride_RowBytes, ref int imagePixelWidth, ref int imagePixelHeight, ref byte bitPerPixel, ref bool aImgDIBUpWard, ref IntPtr pGetCorTable0)
+        {
+            IntPtr strPtr = IntPtr.Zero;
+            var result = RvRaster_Image_LoadToMemory_Dialog(ref strPtr, ref pImageStart0, ref stride_RowBytes, ref imagePixelWidth, ref imagePixelHeight, ref bitPerPixel, ref aImgDIBUpWard, ref pGetCorTable0);
+            strImageFileName = Marshal.PtrToStringAnsi(strPtr);
+            return result;
+        }
+        public static TReturnCode CS_RvRaster_Image_SaveFromMemory_Dialog(ref string strImageFileName, IntPtr pImageStart0, ref int stride_RowBytes, ref int imagePixelWidth, ref int imagePixelHeight, byte bitPerPixel, bool aImgDIBUpWard = true, IntPtr pSetColorTable0 = default(IntPtr))
+        {
+            IntPtr strPtr = IntPtr.Zero;
+            var result = RvRaster_Image_SaveFromMemory_Dialog(ref strPtr, pImageStart0, ref stride_RowBytes, ref imagePixelWidth, ref imagePixelHeight, bitPerPixel, aImgDIBUpWard, pSetColorTable0);
+            strImageFileName = Marshal.PtrToStringAnsi(strPtr);
             return result;
         }
 

@@ -6,7 +6,6 @@ using static RenroTia.ClsRenroTia;
 using static RvMeasureDLL.ClsRvMeasureDLL;
 using static RvRasterDLL.ClsRvRasterDLL;
 using GarraDex;
-using System.Diagnostics.Metrics;
 using static TestRvRasterDLL.MainForm;
 
 namespace TestRvRasterDLL
@@ -84,6 +83,8 @@ namespace TestRvRasterDLL
         private TDrawMode FDrawMode;
         private float FViewDegree;
         private IntPtr pActRastView;
+        private OnRunningProgressHandler FOnRunningProgressHandler;
+        private OnSetIntParamHandler FOnSetIntParamHandler;
 
         /// <summary>
         /// Win32 ShellExecute. The handlers here ignore its return value, so a failed open is
@@ -124,6 +125,10 @@ namespace TestRvRasterDLL
         {
             MessageBox.Show(String.Format("Get CallBack Value {0}", intVal.ToString()));
         }
+        public void OnRunningProgress(int progress)
+        {
+            stsPrg1.Value = progress;
+        }
         /// <summary>
         /// If pictureBox1 raises Resize during InitializeComponent, Update_FPaintBmp reads
         /// FPaintBmpPixelFormat, so it gets a value first.
@@ -144,8 +149,11 @@ namespace TestRvRasterDLL
             components = null;
             InitializeComponent();
 
-            OnRunningProgressHandler onRunningProgressHandler = new(OnRunningProgress);
-            OnSetIntParamHandler onSetIntParamHandler = new(OnSetIntegerProc);
+            // The raster library keeps both callbacks, so the form keeps the delegates alive.
+            FOnRunningProgressHandler = new(OnRunningProgress);
+            FOnSetIntParamHandler = new(OnSetIntegerProc);
+            CS_RvRaster_AssignCallBackFunc(FOnRunningProgressHandler);
+            CS_DalsaVex_AssignSetIntParamProc(FOnSetIntParamHandler);
             InitialMembers_BeforeCreate();
             // CreateMembers replaces the format set above with 8bpp indexed. It stays that way
             // until Update_AfterLoadImage switches to 32 bits per pixel.
@@ -194,6 +202,11 @@ namespace TestRvRasterDLL
                 default: pf = System.Drawing.Imaging.PixelFormat.Format8bppIndexed; break;
             }
         }
+        public void Clear_Bitmap(System.Drawing.Bitmap bmp, System.Drawing.Color color)
+        {
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+                g.Clear(color);
+        }
         /// <summary>
         /// Renders the source image into bmp through the raster view, then the measure overlay when
         /// the Measure tab is active. Returns false without locking bmp when bmp is null or no
@@ -227,7 +240,7 @@ namespace TestRvRasterDLL
             }
             CS_RvRaster_Paint(pPaintBmpScan0, bmpData.Stride, bmp.Width, bmp.Height, FPaintBmpBitsPerPixel,
                  pImgStart0, imgStrideBytes, imgWidth, imgHeight, imgBitPerPxl, FPaintBmpDibUpward,
-                 true, 0, 255);
+                 true, IntPtr.Zero, 255);
             // The view is read after painting so the overlay uses the same view the raster was
             // drawn with.
             CS_RvRaster_Get_CurrentView(ref pActRastView);
@@ -502,7 +515,7 @@ namespace TestRvRasterDLL
         private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
         {
             // Render_Image is handed over as the callback that redraws the view.
-            CS_RvRaster_Paint_UpdateView_MouseUp(e.X, e.Y, Render_Image, 0);
+            CS_RvRaster_Paint_UpdateView_MouseUp(e.X, e.Y, Render_Image, IntPtr.Zero);
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 FDrawMode = TDrawMode.dmFrame;
@@ -613,7 +626,7 @@ namespace TestRvRasterDLL
             // pixels.
             if (TReturnCode.rcSuccess != CS_RvMeasure_Set_MeasureImage(pImageStart0, ImageWidth, ImageHeight, ImageStride_RowBytes, ImageBitsPerPixel,
                 ImageDIBUpWard, pImageColorTable, false)) return;
-            if (TReturnCode.rcSuccess != CS_RvMeasure_Measure_MeasureFormulaID(-1, ref sMeasureFormulaIDs, ref nMeasureCount, 0, IntPtr.Zero, IntPtr.Zero)) return;
+            if (TReturnCode.rcSuccess != CS_RvMeasure_Measure_MeasureFormulaID(-1, ref sMeasureFormulaIDs, ref nMeasureCount, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero)) return;
             // The repaint happens before the message box so result overlays are visible while it
             // is open.
             Paint_FPaintBitmap_PictureBox();
@@ -739,7 +752,25 @@ namespace TestRvRasterDLL
             // pActImgPrcSetting is passed by ref and can be replaced by the dialog. Redraw only on
             // success.
             if (TReturnCode.rcSuccess == ClsRvRasterDLL.CS_RvRaster_Dialog_ImageProcess(ref this.pActImgPrcSetting, this.pImageStart0, this.ImageWidth, this.ImageHeight,
-                this.ImageStride_RowBytes, this.ImageBitsPerPixel, this.ImageDIBUpWard, 0))
+                this.ImageStride_RowBytes, this.ImageBitsPerPixel, this.ImageDIBUpWard, IntPtr.Zero))
+            {
+                Paint_FPaintBitmap_PictureBox();
+            }
+        }
+
+        private void dalsaVexDialogSettingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (TReturnCode.rcSuccess == CS_DalsaVex_Dialog_Setting(this.pImageStart0, this.ImageWidth, this.ImageHeight,
+                this.ImageStride_RowBytes, this.ImageBitsPerPixel, this.ImageDIBUpWard))
+            {
+                Paint_FPaintBitmap_PictureBox();
+            }
+        }
+
+        private void rvMeasureDialogSettingToolStripMenuItem_Click_1(object sender, EventArgs e)
+        {
+            if (TReturnCode.rcSuccess == CS_RvMeasure_Dialog_Setting(this.pImageStart0, this.ImageWidth, this.ImageHeight,
+                this.ImageStride_RowBytes, this.ImageBitsPerPixel, this.ImageDIBUpWard))
             {
                 Paint_FPaintBitmap_PictureBox();
             }

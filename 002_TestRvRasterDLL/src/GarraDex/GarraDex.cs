@@ -136,4 +136,51 @@ namespace GarraDex
                                              vtTheory
                                            }
 
+    /// <summary>
+    /// Error = 0: rcFail is the zero value, so a call that writes nothing reads as a failure.
+    /// </summary>
+    public enum TReturnCode                { rcFail, rcSuccess, rcUnAuthorized }
+
+    [StructLayout(LayoutKind.Sequential,Pack=1)]
+    public struct TSingleXY
+    {
+        public float    X ;
+        public float    Y ;
+    }
+
+    /// <summary>
+    /// One colour-table entry: blue, green, red, reserved, 4 bytes.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential,Pack=1)]
+    public struct TRGBQuad
+    {
+        public byte     rgbBlue ;
+        public byte     rgbGreen ;
+        public byte     rgbRed ;
+        public byte     rgbReserved ;
+    }
+
+    [StructLayout(LayoutKind.Sequential,Pack=1)]
+    public struct TRoiRect                 { }
+
+    public enum TRastImageProcessMode      { }
+
+    public enum TRastMouseMoveAction       { maNone, maMoveView }
+
+    public enum TMeasureReportFileType     { mrftCSV }
+
+    public enum TVectFileType              { vtUnknown, vtGerber274X }
+
+    public delegate void TProcedure();
+    public delegate void OnRunningProgressHandler(int progress);
+    public delegate void OnLogInfoHandler(string logInfo);
+    public delegate void OnSetIntParamHandler(int intVal);
+
+}
+
+namespace RenroTia
+{
+    public enum TAOIEditAction             { }
+
+    public enum TAoiElement                { }
 }

@@ -1,3 +1,5 @@
+using GarraDex;
+
 namespace RvXXXDLL
 {
     public static class sReturnCode

@@ -11,9 +11,6 @@ namespace TestRvRasterDLL
         {
              Application.EnableVisualStyles();
              Application.SetCompatibleTextRenderingDefault(false);
-             // SystemAware scales once by the primary monitor's DPI at startup. Windows do not
-             // rescale when moved to a monitor with a different DPI.
-             Application.SetHighDpiMode(HighDpiMode.SystemAware);
         }
     }
 }
