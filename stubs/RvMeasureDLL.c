@@ -8,7 +8,6 @@
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
-#include <string.h>
 
 enum { rcFail, rcSuccess, rcUnAuthorized };
 enum { vtUnknown, vtGerber274X };

@@ -10,7 +10,6 @@
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
-#include <string.h>
 
 enum { rcFail, rcSuccess, rcUnAuthorized };
 enum { maNone, maMoveView };

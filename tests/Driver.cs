@@ -52,6 +52,16 @@ static class Driver
 
     public static Color Pixel(this MainForm f, int x, int y) => f.Canvas().GetPixel(x, y);
 
+    /// <summary>The picture box as its Paint handler draws it; the caller disposes it.</summary>
+    public static Bitmap DrawBox(this MainForm f)
+    {
+        var box = f.Get<PictureBox>("pictureBox1");
+        var shown = new Bitmap(box.Width, box.Height);
+        using (var g = Graphics.FromImage(shown))
+            f.Call("pictureBox1_Paint", new PaintEventArgs(g, new Rectangle(0, 0, box.Width, box.Height)));
+        return shown;
+    }
+
     /// <summary>Canvas centre offset by a part of the canvas: (1, -1) lies in the top-right.</summary>
     public static Color Quarter(this MainForm f, int sx, int sy)
         => f.Pixel(f.Canvas().Width / 2 + sx * f.Canvas().Width / 8, f.Canvas().Height / 2 + sy * f.Canvas().Height / 8);

@@ -129,9 +129,7 @@ public class RasterJobTests
         var box = f.Get<PictureBox>("pictureBox1");
         Color DrawnAt(int x, int y)
         {
-            using var shown = new Bitmap(box.Width, box.Height);
-            using (var g = Graphics.FromImage(shown))
-                f.Call("pictureBox1_Paint", new PaintEventArgs(g, new Rectangle(0, 0, box.Width, box.Height)));
+            using var shown = f.DrawBox();
             return shown.GetPixel(x, y);
         }
         Assert.True(Driver.Same(Color.Lime, DrawnAt(box.Width - 3, 10)));
@@ -195,11 +193,8 @@ public class RasterJobTests
         PointF a = Driver.ImageAt(x0, y0), b = Driver.ImageAt(x1, y1);
         f.Mouse("MouseDown", MouseButtons.Left, x0, y0);
         f.Mouse("MouseMove", MouseButtons.Left, x1, y1);
-        var box = f.Get<PictureBox>("pictureBox1");
-        using (var shown = new Bitmap(box.Width, box.Height))
+        using (var shown = f.DrawBox())
         {
-            using (var g = Graphics.FromImage(shown))
-                f.Call("pictureBox1_Paint", new PaintEventArgs(g, new Rectangle(0, 0, box.Width, box.Height)));
             Assert.True(Driver.Same(Color.Red, shown.GetPixel(x0, 70)));
             Assert.True(Driver.Same(Color.Red, shown.GetPixel(90, y1)));
         }
