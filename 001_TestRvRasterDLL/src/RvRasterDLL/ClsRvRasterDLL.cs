@@ -353,7 +353,7 @@ namespace RvRasterDLL
         /// <summary>
         /// Zooms to the rectangle dragged between a mouse-down and a mouse-up point on the canvas.
         /// Both corners are converted to image coordinates first, so they map through the same view
-        /// before the zoom call changes it. Only the final zoom result decides the return value.
+        /// before the zoom call changes it. A failed conversion returns false without zooming.
         /// </summary>
         public static bool Paint_UpdateView_Zoom(float canvasDnX, float canvasDnY, float canvasUpX, float canvasUpY, int canvasWidth, int canvasHeight)
         {
@@ -367,6 +367,7 @@ namespace RvRasterDLL
 
             TReturnCode result1 = CS_RvRaster_Convert_CanvasToImageXY(canvasDnXY, ref imageDnXY);
             TReturnCode result2 = CS_RvRaster_Convert_CanvasToImageXY(canvasUpXY, ref imageUpXY);
+            if (TReturnCode.rcSuccess != result1 || TReturnCode.rcSuccess != result2) return false;
 
             // Min and max are taken per axis so a drag in any direction gives a valid rectangle.
             // For example, down at image (80, 10) and up at (20, 50) gives min (20, 10) and max

@@ -352,7 +352,7 @@ namespace TestRvRasterDLL
         /// </summary>
         public void Draw_Bitmap2Graphics(System.Drawing.Bitmap bmp, System.Drawing.Graphics g, int pbxWidth, int pbxHeight)
         {
-            System.Drawing.SolidBrush brush = new(pictureBox1.BackColor);
+            using System.Drawing.SolidBrush brush = new(pictureBox1.BackColor);
             System.Drawing.Rectangle fillRect = new(0, 0, pbxWidth - 1, pbxHeight - 1);
             g.FillRectangle(brush, fillRect);
             if (bmp == null || bmp.Width <= 0) return;
@@ -400,6 +400,7 @@ namespace TestRvRasterDLL
                         rect = new(minX, minY, maxW, maxH);
                         fPen = new(System.Drawing.Color.Red, 2.0f);
                         e.Graphics.DrawRectangle(fPen, rect);
+                        fPen.Dispose();
                         break;
                 }
             }

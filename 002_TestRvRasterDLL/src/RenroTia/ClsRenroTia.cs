@@ -376,17 +376,17 @@ namespace RenroTia
         //
         // 類型:   同步 Sync
         /*****************************************/
-        public static GarraDex.TReturnCode CS_DalsaVex_GetDLLInfo(String strsDLLInfo)
+        public static GarraDex.TReturnCode CS_DalsaVex_GetDLLInfo(ref String strsDLLInfo)
         {
             GarraDex.TReturnCode rc;
-            // StringToHGlobalAnsi copies the text into unmanaged memory that the garbage collector
-            // does not track, so the FreeHGlobal below is the only release. The library sees this
-            // buffer only during the call and must not keep the pointer, because it is freed as
-            // soon as the call returns. A null string becomes a null pointer, and freeing a null
-            // pointer does nothing.
-            IntPtr UnManagedStr = Marshal.StringToHGlobalAnsi(strsDLLInfo);
+            // The library writes its info text, up to 255 bytes, into this unmanaged buffer, which
+            // the garbage collector does not track, so the FreeHGlobal below is the only release.
+            // The library sees this buffer only during the call and must not keep the pointer,
+            // because it is freed as soon as the call returns.
+            IntPtr UnManagedStr = Marshal.AllocHGlobal(255);
 
             rc = DalsaVex_GetDLLInfo(UnManagedStr);
+            if (GarraDex.TReturnCode.rcSuccess == rc) strsDLLInfo = Marshal.PtrToStringAnsi(UnManagedStr);
 
             // This must stay after the native call. Freeing before the call would hand the library
             // a pointer to released memory.

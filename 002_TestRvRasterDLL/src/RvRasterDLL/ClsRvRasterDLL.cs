@@ -538,10 +538,11 @@ namespace RvRasterDLL
 
         public static GarraDex.TReturnCode CS_RvRaster_IsAuthorized() => RvRaster_IsAuthorized();
 
-        public static GarraDex.TReturnCode CS_RvRaster_GetDLLInfo(string strDLLInfo)
+        public static GarraDex.TReturnCode CS_RvRaster_GetDLLInfo(ref string strDLLInfo)
         {
-            nint strDLLInfoPtr = Marshal.StringToHGlobalAnsi(strDLLInfo);
+            nint strDLLInfoPtr = Marshal.AllocHGlobal(255);
             var result = RvRaster_GetDLLInfo(strDLLInfoPtr);
+            if (GarraDex.TReturnCode.rcSuccess == result) strDLLInfo = Marshal.PtrToStringAnsi(strDLLInfoPtr);
             Marshal.FreeHGlobal(strDLLInfoPtr);
             return result;
         }

@@ -286,16 +286,14 @@ namespace RvXXXDLL
             return RtnVal;
         }
         /// <summary>
-        /// The argument is copied into unmanaged memory that exists only for the length of the
-        /// native call. The native side must not keep the pointer after it returns.
+        /// The native side writes its info text into a 255-byte unmanaged buffer that exists only
+        /// for the length of the call; on success the text is read back into strsDLLInfo.
         /// </summary>
-        public static TReturnCode CS_RvMeasure_GetDLLInfo(string strsDLLInfo) // 255 //sb [0:0xFE] data 
+        public static TReturnCode CS_RvMeasure_GetDLLInfo(ref string strsDLLInfo) // 255 //sb [0:0xFE] data 
         {
-            // Marshal.StringToHGlobalAnsi returns IntPtr.Zero for a null string, and
-            // Marshal.FreeHGlobal does nothing for IntPtr.Zero, so a null argument reaches the
-            // native side as a null pointer.
-            IntPtr sIntPtr = Marshal.StringToHGlobalAnsi(strsDLLInfo);
+            IntPtr sIntPtr = Marshal.AllocHGlobal(255);
             TReturnCode RtnVal = RvMeasure_GetDLLInfo(sIntPtr);
+            if (TReturnCode.rcSuccess == RtnVal) strsDLLInfo = Marshal.PtrToStringAnsi(sIntPtr);
             Marshal.FreeHGlobal(sIntPtr);
             return RtnVal;
         }
@@ -461,14 +459,15 @@ IntPtr pCallbacRenderImageProc = default(IntPtr))
             return RtnVal;
         }
         /// <summary>
-        /// The argument text is copied into a temporary ANSI buffer that is freed as soon as the
-        /// native call returns. The native side must not use the pointer after it returns.
+        /// The names are written into a 1000-byte ANSI buffer that is freed as soon as the native
+        /// call returns; on success they are read back first. The native side must not use the
+        /// pointer after it returns.
         /// </summary>
-        public static TReturnCode CS_RvMeasure_Get_AllMeasureDataNames(string strsAllMeasureDataNames, ref int measureDataNum) //1000
+        public static TReturnCode CS_RvMeasure_Get_AllMeasureDataNames(ref string strsAllMeasureDataNames, ref int measureDataNum) //1000
         {
-            // A null argument becomes IntPtr.Zero, and freeing IntPtr.Zero has no effect.
-            IntPtr sIntPtr = Marshal.StringToHGlobalAnsi(strsAllMeasureDataNames);
+            IntPtr sIntPtr = Marshal.AllocHGlobal(1000);
             TReturnCode RtnVal = RvMeasure_Get_AllMeasureDataNames(sIntPtr, ref measureDataNum);
+            if (TReturnCode.rcSuccess == RtnVal) strsAllMeasureDataNames = Marshal.PtrToStringAnsi(sIntPtr);
             Marshal.FreeHGlobal(sIntPtr);
             return RtnVal;
         }
@@ -481,13 +480,14 @@ IntPtr pCallbacRenderImageProc = default(IntPtr))
             return RtnVal;
         }
         /// <summary>
-        /// The same temporary-buffer rule applies: the ANSI copy lives only for the length of the
-        /// call.
+        /// The same temporary-buffer rule applies: the 1000-byte buffer lives only for the length
+        /// of the call, and the names are read back on success.
         /// </summary>
-        public static TReturnCode CS_RvMeasure_Get_AllMeasureFormulaNames(string strpMeasFormulas, ref int formulaNum)
+        public static TReturnCode CS_RvMeasure_Get_AllMeasureFormulaNames(ref string strpMeasFormulas, ref int formulaNum)
         {
-            IntPtr sIntPtr = Marshal.StringToHGlobalAnsi(strpMeasFormulas);
+            IntPtr sIntPtr = Marshal.AllocHGlobal(1000);
             TReturnCode RtnVal = RvMeasure_Get_AllMeasureFormulaNames(sIntPtr, ref formulaNum);
+            if (TReturnCode.rcSuccess == RtnVal) strpMeasFormulas = Marshal.PtrToStringAnsi(sIntPtr);
             Marshal.FreeHGlobal(sIntPtr);
             return RtnVal;
         }
@@ -611,14 +611,15 @@ IntPtr pSetResolutionMmPerPixel = default(IntPtr), string strsMeasureDataName = 
             return RtnVal;
         }
         /// <summary>
-        /// The result string argument is copied into a temporary ANSI buffer for the length of the
-        /// call. measureNum can be written back.
+        /// The result string is written into a temporary 1000-byte ANSI buffer for the length of
+        /// the call and read back on success. measureNum can be written back.
         /// </summary>
-        public static TReturnCode CS_RvMeasure_Measure_MeasureFormulaID(int measFormulaID, string strsMeasResultStr, ref int measureNum, 
+        public static TReturnCode CS_RvMeasure_Measure_MeasureFormulaID(int measFormulaID, ref string strsMeasResultStr, ref int measureNum, 
 IntPtr pSetResolutionMmPerPixel = default(IntPtr), IntPtr pShiftXY_MeasRoi = default(IntPtr), IntPtr pRotDeg_MeasRoi = default(IntPtr))
         {
-            IntPtr sIntPtr = Marshal.StringToHGlobalAnsi(strsMeasResultStr);
+            IntPtr sIntPtr = Marshal.AllocHGlobal(1000);
             TReturnCode RtnVal = RvMeasure_Measure_MeasureFormulaID(measFormulaID, sIntPtr, ref measureNum, pSetResolutionMmPerPixel, pShiftXY_MeasRoi, pRotDeg_MeasRoi);
+            if (TReturnCode.rcSuccess == RtnVal) strsMeasResultStr = Marshal.PtrToStringAnsi(sIntPtr);
             Marshal.FreeHGlobal(sIntPtr);
             return RtnVal;
         }

@@ -172,6 +172,9 @@ namespace TestRvRasterDLL
 
             // Must run before Update_FPaintBmp, which builds the new buffer in this format.
             BitsPerPixe2PixelFormat(FPaintBmpBitsPerPixel, ref FPaintBmpPixelFormat);
+            // Depths without their own format fall back to 8bpp indexed, so the library is told the
+            // buffer's depth, not the image's.
+            FPaintBmpBitsPerPixel = Image.GetPixelFormatSize(FPaintBmpPixelFormat);
 
             tbScan0.Text        = pImageStart0.ToString();
             tbStride.Text       = ImageStride_RowBytes.ToString();
@@ -195,7 +198,7 @@ namespace TestRvRasterDLL
             if ((bmp == null) || (bmp.Width <= 0)) return;
             if (g == null) return;
 
-            var  bgBrush  = new SolidBrush(pictureBox1.BackColor);
+            using var  bgBrush  = new SolidBrush(pictureBox1.BackColor);
             var  clipRect = new Rectangle(0, 0, pbxWidth - 1, pbxHeight - 1);
 
             g.FillRectangle(bgBrush, clipRect);
