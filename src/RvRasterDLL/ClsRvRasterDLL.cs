@@ -335,13 +335,13 @@ namespace RvRasterDLL
         public static TReturnCode CS_RvRaster_Paint_UpdateView_CanvasResized(int CnvWidth, int CnvHeight) => RvRaster_Paint_UpdateView_CanvasResized(CnvWidth, CnvHeight);
         public static TReturnCode CS_RvRaster_Paint_UpdateView_Degree(float aDegree) => RvRaster_Paint_UpdateView_Degree(aDegree);
         public static TReturnCode CS_RvRaster_Paint_UpdateView_Home(int CnvWidth, int CnvHeight, int ImgWidth, int ImgHeight) => RvRaster_Paint_UpdateView_Home(CnvWidth, CnvHeight, ImgWidth, ImgHeight);
-        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewAt(float imgX, float imgY) { TReturnCode result = RvRaster_Paint_UpdateView_ViewAt(imgX, imgY); return result; }
-        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewLeft() { TReturnCode result = RvRaster_Paint_UpdateView_ViewLeft(); return result; }
-        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewRight() { TReturnCode result = RvRaster_Paint_UpdateView_ViewRight(); return result; }
-        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewUp() { TReturnCode result = RvRaster_Paint_UpdateView_ViewUp(); return result; }
-        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewDown() { TReturnCode result = RvRaster_Paint_UpdateView_ViewDown(); return result; }
-        public static TReturnCode CS_RvRaster_Paint_UpdateView_ZoomIn() { TReturnCode result = RvRaster_Paint_UpdateView_ZoomIn(); return result; }
-        public static TReturnCode CS_RvRaster_Paint_UpdateView_ZoomOut() { TReturnCode result = RvRaster_Paint_UpdateView_ZoomOut(); return result; }
+        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewAt(float imgX, float imgY) => RvRaster_Paint_UpdateView_ViewAt(imgX, imgY);
+        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewLeft() => RvRaster_Paint_UpdateView_ViewLeft();
+        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewRight() => RvRaster_Paint_UpdateView_ViewRight();
+        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewUp() => RvRaster_Paint_UpdateView_ViewUp();
+        public static TReturnCode CS_RvRaster_Paint_UpdateView_ViewDown() => RvRaster_Paint_UpdateView_ViewDown();
+        public static TReturnCode CS_RvRaster_Paint_UpdateView_ZoomIn() => RvRaster_Paint_UpdateView_ZoomIn();
+        public static TReturnCode CS_RvRaster_Paint_UpdateView_ZoomOut() => RvRaster_Paint_UpdateView_ZoomOut();
         public static TReturnCode CS_RvRaster_Paint_UpdateView_MouseDown(float canvasX, float canvasY) => RvRaster_Paint_UpdateView_MouseDown(canvasX, canvasY);
         public static TReturnCode CS_RvRaster_Paint_UpdateView_MouseMove(float canvasX, float canvasY, TRastMouseMoveAction aMouseMoveAction = TRastMouseMoveAction.maNone) => RvRaster_Paint_UpdateView_MouseMove(canvasX, canvasY, aMouseMoveAction);
         /// <summary>
@@ -425,8 +425,8 @@ namespace RvRasterDLL
                 byte rgbBlue = ptr_i[byteIndex], rgbGreen = ptr_i[byteIndex + 1], rgbRed = ptr_i[byteIndex + 2], i_blank = ptr_i[byteIndex + 3];
                 // Alpha is always forced to 255, so every palette colour is fully opaque whatever
                 // the table's fourth byte holds.
-                palette.Entries[i] = Color.FromArgb((int)255, (int)rgbRed, (int)rgbGreen, (int)rgbBlue);
-                byteIndex += 4;
+                palette.Entries[i] = Color.FromArgb(255, rgbRed, rgbGreen, rgbBlue);
+                byteIndex += paletteItemSize;
             }
 
             // Bitmap.Palette returns a copy, so the edited entries only take effect once the copy

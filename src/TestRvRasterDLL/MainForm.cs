@@ -217,9 +217,6 @@ namespace TestRvRasterDLL
             bool result = false;
             if (bmp == null) return false;
             if (IntPtr.Zero == pImgStart0) return false;
-            System.Drawing.Imaging.PixelFormat pixFormat = System.Drawing.Imaging.PixelFormat.Format8bppIndexed;
-            pixFormat = FPaintBmpPixelFormat;
-            System.Drawing.Point ptCenter = new(imgWidth / 2, imgHeight / 2);
 
             // Clearing happens before LockBits so the background is already in the buffer the
             // native paint writes into.
@@ -306,10 +303,8 @@ namespace TestRvRasterDLL
         /// </summary>
         void Update_AfterLoadImage(string sFn)
         {
-            bool result = true;
-
-            var returnCode = CS_RvMeasure_Set_MeasureImage(pImageStart0, ImageWidth, ImageHeight, ImageStride_RowBytes, ImageBitsPerPixel,
-                ImageDIBUpWard, pImageColorTable, result);
+            CS_RvMeasure_Set_MeasureImage(pImageStart0, ImageWidth, ImageHeight, ImageStride_RowBytes, ImageBitsPerPixel,
+                ImageDIBUpWard, pImageColorTable, true);
             FPaintBmpBitsPerPixel = ImageBitsPerPixel;
             // The paint bitmap always uses 32 bits per pixel, whatever the source depth, so the
             // palette branch in Update_FPaintBmp is skipped here.
@@ -363,10 +358,10 @@ namespace TestRvRasterDLL
             {
                 // For example, a 640x480 bitmap in a 740-wide box gives w = 730 and d = 0.75, so
                 // the height is Math.Round(547.5) = 548.
-                d = (float)bmp.Height / (float)bmp.Width;
+                d = (float)bmp.Height / bmp.Width;
                 w = pbxWidth - pad * 2;
                 g.DrawImage(bmp,
-                    new System.Drawing.Rectangle(pad, pad, w, (int)Math.Round((double)(w * d))),
+                    new System.Drawing.Rectangle(pad, pad, w, (int)Math.Round(w * d)),
                     new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height),
                     System.Drawing.GraphicsUnit.Pixel);
             }
@@ -600,7 +595,7 @@ namespace TestRvRasterDLL
             // fractional angle.
             FViewDegree = (float)((Math.Round(FViewDegree) + 90.0f) % 360);
             ClsRvRasterDLL.CS_RvRaster_Paint_UpdateView_Degree(FViewDegree);
-            lblViewDeg.Text = (FViewDegree).ToString();
+            lblViewDeg.Text = FViewDegree.ToString();
             Paint_FPaintBitmap_PictureBox();
         }
 

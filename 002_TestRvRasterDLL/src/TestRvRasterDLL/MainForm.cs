@@ -100,12 +100,6 @@ namespace TestRvRasterDLL
             Boolean      resultBool = false;
             if (pImgStart0 == IntPtr.Zero) return resultBool;
 
-            PixelFormat pixFmt = PixelFormat.Format8bppIndexed;
-
-            pixFmt = FPaintBmpPixelFormat;
-
-            var pt0              = new Point(imgWidth / 2 , imgHeight / 2);
-
             this.Clear_Bitmap(ref bmp, pictureBox1.BackColor);
 
             // The library writes straight into the locked GDI+ pixel memory. The lock spans both
@@ -168,8 +162,6 @@ namespace TestRvRasterDLL
 
             FPaintBmpBitsPerPixel = ImageBitsPerPixel;
 
-            FPaintBmpBitsPerPixel = ImageBitsPerPixel;
-
             // Must run before Update_FPaintBmp, which builds the new buffer in this format.
             BitsPerPixe2PixelFormat(FPaintBmpBitsPerPixel, ref FPaintBmpPixelFormat);
             // Depths without their own format fall back to 8bpp indexed, so the library is told the
@@ -209,9 +201,9 @@ namespace TestRvRasterDLL
                 // Stretch fits the width and keeps the aspect ratio. Height is not limited to the
                 // box. A 640x480 buffer in a 641-wide box gives newW 631 and newH round(473.25) =
                 // 473.
-                float fRatio = (float)bmp.Height / (float)bmp.Width;
+                float fRatio = (float)bmp.Height / bmp.Width;
                 int   newW   = pbxWidth - (pixPad * 2) ;
-                int   newH   = (int)Math.Round((float)(newW * fRatio));
+                int   newH   = (int)Math.Round(newW * fRatio);
 
                 g.DrawImage(bmp, new Rectangle(pixPad, pixPad, newW , newH),
                                  new Rectangle(0, 0, bmp.Width, bmp.Height),
